@@ -1,0 +1,7 @@
+// Stand-in for the ad network's rewarded video: no reward unless a test sets one.
+
+public static class RewardedVideo
+{
+	public static bool Rewarded;
+	public static void Show (string placement, Action<bool> closed) => closed (Rewarded);
+}
