@@ -62,7 +62,7 @@ public class MusicMenu : MonoBehaviour {
 	
 	private void SavePlate()
 	{
-		PlayerPrefs.SetInt ("musiccar", SelectedPlate);
+		PlayerPrefs.SetInt ("musiccar", allPlates[SelectedPlate].ID);
 		PlayerPrefs.Save ();
 	}
 	private void ChangeMusic(int id)

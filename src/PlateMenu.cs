@@ -56,7 +56,7 @@ public class PlateMenu : MonoBehaviour
 
 	void SavePlate ()
 	{
-		PlayerPrefs.SetInt ("plate", SelectedPlate);
+		PlayerPrefs.SetInt ("plate", allPlates [SelectedPlate].ID);
 		PlayerPrefs.Save ();
 	}
 

@@ -1,4 +1,4 @@
-// Stand-in for the ad network's rewarded video: no reward unless a test sets one.
+// Stand-in for the ad network's rewarded video.
 
 public static class RewardedVideo
 {

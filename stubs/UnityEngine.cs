@@ -18,7 +18,7 @@ namespace UnityEngine
 
 	public struct Vector3
 	{
-		public float x, y, z;
+		public float y;
 	}
 
 	public class GameObject

@@ -7,8 +7,6 @@ public class GarageTests
 	public GarageTests ()
 	{
 		PlayerPrefs.DeleteAll ();
-		MusicMenu.instance = null;
-		PlateMenu.instance = null;
 		TireMenu.instance = null;
 		Load ();
 	}
@@ -22,6 +20,9 @@ public class GarageTests
 		Assert.Equal (-1, PlayerPrefs.GetInt ("musiccar", -1));
 		music.OnClickPlate (1);
 		Assert.False (music.audioMusic.isPlaying);
+		music.allPlates [4].ID = 0;
+		music.OnClickPlate (4);
+		Assert.Equal (0, PlayerPrefs.GetInt ("musiccar"));
 	}
 
 	[Fact]
@@ -29,7 +30,8 @@ public class GarageTests
 	{
 		plate.OnClickPlate (2);
 		Assert.Equal (-1, PlayerPrefs.GetInt ("plate", -1));
-		plate.OnClickPlate (0);
+		plate.allPlates [1].ID = 0;
+		plate.OnClickPlate (1);
 		Assert.Equal (0, PlayerPrefs.GetInt ("plate", -1));
 		PlayerPrefs.SetInt ("plate", 2);
 		PlayerPrefs.SetInt ("tire", 1);
