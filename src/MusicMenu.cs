@@ -17,9 +17,9 @@ public class MusicMenu : MonoBehaviour {
 	}
 	public void RefreshUI()
 	{
-		foreach(MusicOne plate in allPlates)
+		foreach(MusicOne track in allPlates)
 		{
-			plate.RefreshUI();
+			track.RefreshUI();
 		}
 		UnlockBT.SetActive (false);
 		BuyBT.SetActive (false);
@@ -33,14 +33,14 @@ public class MusicMenu : MonoBehaviour {
 			UnlockBT.SetActive (false);
 			BuyBT.SetActive (false);
 			ChangeMusic(allPlates[SelectedPlate].ID);
-			SavePlate ();
+			SaveMusic ();
 		}
 
 		else {
 			UnlockBT.SetActive (true);
 			BuyBT.SetActive (false);
 			
-			// Keeps each button's x and takes the plate's y, so it sits beside the chosen row.
+			// Keeps each button's x and takes the track's y, so it sits beside the chosen row.
 			Vector3 pos = UnlockBT.GetComponent<RectTransform>().position;
 			pos.y = allPlates[i].GetComponent<RectTransform>().position.y;
 			UnlockBT.GetComponent<RectTransform>().position = pos;
@@ -60,7 +60,7 @@ public class MusicMenu : MonoBehaviour {
 
 	}
 	
-	private void SavePlate()
+	private void SaveMusic()
 	{
 		PlayerPrefs.SetInt ("musiccar", allPlates[SelectedPlate].ID);
 		PlayerPrefs.Save ();
