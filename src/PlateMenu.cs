@@ -20,8 +20,8 @@ public class PlateMenu : MonoBehaviour
 
 	public void RefreshUI ()
 	{
-		foreach (var tire in allPlates) {
-			tire.RefreshUI ();
+		foreach (var plate in allPlates) {
+			plate.RefreshUI ();
 		}
 
 		UnlockBT.SetActive (false);
